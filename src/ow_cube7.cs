@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ow_cube7 : MonoBehaviour
+{
+	
+	/// <summary>
+	/// Set while a collider overlaps this node; overworldSelect polls it to find the current level.
+	/// </summary>
+	public bool inside;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	void OnTriggerEnter ()
+	{
+		float moveLeftRight = Input.GetAxis ("Vertical");
+		
+		inside = true;
+	}
+	
+	void OnTriggerExit ()
+	{
+		inside = false;
+	}
+}
