@@ -27,8 +27,6 @@ namespace UnityEngine
 
 		/// <summary>The point t of the way from a to b, t held between 0 and 1.</summary>
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
-
-		public override string ToString() => $"({x}, {y}, {z})";
 	}
 
 	public struct Quaternion
