@@ -163,12 +163,15 @@ namespace UnityEngine
 
 		static void Remove(Object target)
 		{
-			var components = target is GameObject gameObject ? gameObject.components.ToList() : new List<Component> { (Component) target };
+			var components = new List<Component>();
 			if (target is GameObject removed)
 			{
 				removed.destroyed = true;
 				objects.Remove(removed);
+				components.AddRange(removed.components);
 			}
+			else
+				components.Add((Component) target);
 			foreach (var component in components)
 			{
 				component.destroyed = true;
