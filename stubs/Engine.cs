@@ -25,6 +25,7 @@ namespace UnityEngine
 			public IEnumerator body;
 			public int frame;
 			public double due;
+			public bool stopped;
 		}
 
 		class Repeat
@@ -87,7 +88,7 @@ namespace UnityEngine
 				repeat.method.Invoke(repeat.owner, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}
 			foreach (var routine in routines.ToArray())
-				if (routines.Contains(routine) && (routine.body.Current is WaitForSeconds ? now + Early >= routine.due : frame > routine.frame) && !Advance(routine))
+				if (!routine.stopped && (routine.body.Current is WaitForSeconds ? now + Early >= routine.due : frame > routine.frame) && !Advance(routine))
 					routines.Remove(routine);
 			foreach (var body in Active().Select(o => o.rigidbody).Where(r => r != null))
 				body.transform.position += body.velocity * Time.deltaTime;
@@ -147,7 +148,9 @@ namespace UnityEngine
 
 		internal static void StopCoroutines(Component owner)
 		{
-			routines.RemoveAll(r => r.owner == owner);
+			foreach (var routine in routines.Where(r => r.owner == owner))
+				routine.stopped = true;
+			routines.RemoveAll(r => r.stopped);
 		}
 
 		internal static void InvokeRepeating(Component owner, string name, float time, float rate)

@@ -20,9 +20,9 @@ public class RunnerTests
 		Engine.Load(level);
 	}
 
-	static GameObject Thing(string name, float x = 0, float y = 0, string tag = "Untagged", bool collider = false)
+	internal static GameObject Thing(string name, float x = 0, float y = 0, string tag = "Untagged", bool collider = false, bool active = true)
 	{
-		var thing = new GameObject(name) { tag = tag };
+		var thing = new GameObject(name) { tag = tag, active = active };
 		thing.transform.position = new Vector3(x, y, 0);
 		if (collider)
 			thing.AddComponent<Collider>();
