@@ -45,7 +45,7 @@ public class RunnerTests
 		return counter;
 	}
 
-	static FadeOut_enabled Fade()
+	internal static FadeOut_enabled Fade()
 	{
 		var fade = Thing("fadeCam").AddComponent<FadeOut_enabled>();
 		fade.enabled = false;

@@ -52,8 +52,7 @@ public class StoryTests
 		Scene("level_final");
 		var final = Thing("final").AddComponent<finalScene_dialog>();
 		final.targetText = Thing("text").AddComponent<Text>();
-		final.fadeCam = Thing("fadeCam");
-		final.fadeCam.AddComponent<FadeOut_enabled>().enabled = false;
+		final.fadeCam = Fade().gameObject;
 		final.mainCam = Thing("mainCam", active: false);
 		final.blacklower = Thing("lower", active: false);
 		final.cam2 = Thing("cam2");
