@@ -21,13 +21,14 @@ public class npc1_dialog10 : MonoBehaviour
 	
 	/// <summary>
 	/// Unity runs a coroutine from OnTriggerStay on every physics step while the player stays
-	/// inside. The inside flag is the only guard, and it is cleared only at the end or on exit.
+	/// inside. The inside flag is the only guard, and the sequence clears it as it starts.
 	/// </summary>
 	IEnumerator OnTriggerStay (Collider other)  {
 		if (other.tag == "Player") {
 			// Nothing in this class sets inside to true, so it has to be set from outside before
 			// the dialogue can run.
 			if (inside == true) {
+				inside = false;
 				yield return new WaitForSeconds (1);
 				player.transform.LookAt (this.transform.position);
 				// The 90 degree pitch after LookAt assumes the player model's forward axis, so

@@ -20,13 +20,14 @@ public class npc1_dialog2 : MonoBehaviour
 	
 	
 	/// <summary>
-	/// The sequence runs on every physics step while the player stays inside, and is gated by
-	/// inside.
+	/// This runs on every physics step while the player stays inside; the sequence is gated by
+	/// inside, and clears it as it starts.
 	/// </summary>
 	IEnumerator OnTriggerStay (Collider other)  {
 		if (other.tag == "Player") {
 			// inside is never set to true in this class, so something else has to arm it.
 			if (inside == true) {
+				inside = false;
 				yield return new WaitForSeconds (1);
 				player.transform.LookAt (this.transform.position);
 				player.transform.Rotate (90, 0, 0);

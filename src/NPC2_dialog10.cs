@@ -21,14 +21,15 @@ public class npc2_dialog10 : MonoBehaviour
 	
 	
 	/// <summary>
-	/// While the player stays inside, a coroutine starts on every physics step. Each one waits for
-	/// inside before it runs the line.
+	/// While the player stays inside, a coroutine starts on every physics step. The first one that
+	/// finds inside set clears it and runs the line.
 	/// </summary>
 	IEnumerator OnTriggerStay (Collider other)  {
 		
 		if (other.tag == "Player") {
 			
 			if (inside == true) {
+				inside = false;
 				
 				yield return new WaitForSeconds (1);
 				player.transform.LookAt (this.transform.position);
@@ -44,8 +45,6 @@ public class npc2_dialog10 : MonoBehaviour
 				
 				yield return new WaitForSeconds (11);
 				targetText.text = "";
-				// Clearing inside stops new steps from starting the sequence again. Coroutines
-				// that have already passed the check still finish.
 				inside = false;
 			}
 			

@@ -25,6 +25,7 @@ public class npc3_dialog10 : MonoBehaviour {
 		if (other.tag == "Player") {
 			
 			if (inside == true) {
+				inside = false;
 				
 				yield return new WaitForSeconds (1);
 				player.transform.LookAt (this.transform.position);

@@ -36,7 +36,8 @@ public class enemy_hopper : MonoBehaviour {
 	/// </summary>
 	public IEnumerator Jump1(){
 		
-		
+		// Clearing the pick at once keeps Update from starting another jump every frame.
+		number = 0;
 		Vector3 velocity = rigidbody.velocity;
 		velocity.y = 30;
 		rigidbody.velocity = velocity;
@@ -49,7 +50,7 @@ public class enemy_hopper : MonoBehaviour {
 
 			yield return new WaitForSeconds(0.1f);
 			
-			// This clears the current pick. PickRandomNumber sets number again on its next call.
+			// PickRandomNumber sets number again on its next call.
 			number = 0;
 			
 		

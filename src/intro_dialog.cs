@@ -28,6 +28,7 @@ public class intro_dialog : MonoBehaviour
 		
 		if (other.tag == "Player") {
 			if (inside == true) {
+				inside = false;
 				yield return new WaitForSeconds (1);
 				player.transform.LookAt (this.transform.position);
 				player.transform.Rotate (90, 0, 0);

@@ -9,10 +9,10 @@ public class obstacleSpawn : MonoBehaviour
 	public GameObject[] objects;
 	public Transform spawn;
 	public int number;
-	public int speed;
+	public float speed;
 	public GameObject timer;
 	/// <summary>
-	/// This repeat interval is read once by InvokeRepeating in Start.
+	/// The seconds between spawns, read again after each one.
 	/// </summary>
 	public obstacleSpawn()
 	{
@@ -21,9 +21,8 @@ public class obstacleSpawn : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// The interval is fixed here. Later changes to speed in Update do not alter the spawn
-		// rate.
-		InvokeRepeating( "Shoot", (float) 5, (float) speed );
+		// The first spawn comes after 5 seconds; each spawn schedules the next one.
+		Invoke( "Shoot", (float) 5 );
 	}
 
 	public virtual void Shoot()
@@ -32,35 +31,35 @@ public class obstacleSpawn : MonoBehaviour
 		// objects[0] throw.
 		int num = UnityEngine.Random.Range( 0, Extensions.get_length( objects ) );
 		UnityEngine.Object.Instantiate( (UnityEngine.Object) objects[num], spawn.transform.position, transform.rotation );
+		Invoke( "Shoot", speed );
 	}
 
 	public virtual void Update()
 	{
 		bool flag = true;
-		// The casts truncate: 2.8 and 2.4 become 2, and 1.6 and 1.2 become 1. Later checks
-		// override earlier ones.
+		// Later checks override earlier ones.
 		float num = 2.8f;
 		float num2 = 2.4f;
 		float num3 = 1.6f;
 		float num4 = 1.2f;
 		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level2 == flag )
 		{
-			speed = (int) num;
+			speed = num;
 		}
 		
 		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level3 == flag )
 		{
-			speed = (int) num2;
+			speed = num2;
 		}
 		
 		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level4 == flag )
 		{
-			speed = (int) num3;
+			speed = num3;
 		}
 		
 		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level5 == flag )
 		{
-			speed = (int) num4;
+			speed = num4;
 		}
 	}
 

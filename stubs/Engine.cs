@@ -1,6 +1,6 @@
 // Stand-in for the game engine's player loop, driven by the host's side (the example, a test):
 // one scene at a time, stepped a fixed frame at a time. No renderer or physics engine: wakes,
-// updates, repeating invokes, coroutines, rigidbody velocities, trigger boxes and destroys.
+// updates, invokes, coroutines, rigidbody velocities, trigger boxes and destroys.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,6 +84,8 @@ namespace UnityEngine
 				Send(behaviour, "Update");
 			foreach (var repeat in repeats.ToArray().Where(r => now + Early >= r.due && !r.owner.destroyed))
 			{
+				if (repeat.rate == 0)
+					repeats.Remove(repeat);
 				repeat.due += repeat.rate;
 				repeat.method.Invoke(repeat.owner, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}
@@ -153,6 +155,7 @@ namespace UnityEngine
 			routines.RemoveAll(r => r.stopped);
 		}
 
+		/// <summary>A rate of 0 calls the method once.</summary>
 		internal static void InvokeRepeating(Component owner, string name, float time, float rate)
 		{
 			var method = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -136,6 +136,11 @@ namespace UnityEngine
 			Engine.StartCoroutine(this, routine);
 		}
 
+		public void Invoke(string methodName, float time)
+		{
+			Engine.InvokeRepeating(this, methodName, time, 0);
+		}
+
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			Engine.InvokeRepeating(this, methodName, time, repeatRate);

@@ -122,8 +122,8 @@ public class RunnerTests
 		}).ToArray();
 		Assert.Equal(new[]
 		{
-			"1000 True False False False 2", "2000 True False False False 2", "3000 True True False False 2", "4000 True True False False 2",
-			"5000 True True True False 1", "6000 True True True False 1", "7000 True True True True 1",
+			"1000 True False False False 2.8", "2000 True False False False 2.8", "3000 True True False False 2.4", "4000 True True False False 2.4",
+			"5000 True True True False 1.6", "6000 True True True False 1.6", "7000 True True True True 1.2",
 		}, seen);
 	}
 
@@ -132,7 +132,8 @@ public class RunnerTests
 	{
 		Scene("level_4");
 		var spawner = Thing("spawner").AddComponent<obstacleSpawn>();
-		spawner.timer = Timer().gameObject;
+		var counter = Timer();
+		spawner.timer = counter.gameObject;
 		spawner.objects = new[] { Thing("rock", y: -50, tag: "Obstacle"), Thing("log", y: -50, tag: "Obstacle") };
 		spawner.spawn = Thing("spawn", 30, 1).transform;
 		GameObject[] Copies() => Engine.objects.Where(o => o.name.EndsWith("(Clone)")).ToArray();
@@ -142,6 +143,9 @@ public class RunnerTests
 		Assert.Single(Copies());
 		Engine.Run(6);
 		Assert.Equal(3, Copies().Length);
+		counter.pointToGive = 1000;
+		Engine.Run(6);
+		Assert.Equal(6, Copies().Length);
 		Assert.All(Copies(), copy =>
 		{
 			Assert.Contains(copy.name, new[] { "rock(Clone)", "log(Clone)" });
@@ -227,12 +231,13 @@ public class RunnerTests
 		Engine.Run(0.2f);
 		Assert.True(life.gameObject.destroyed);
 
-		Engine.Run(0.44f);
-		Assert.Equal(new Vector3(-1, 30, 0), body.velocity);
+		Engine.Run(0.42f);
 		Assert.InRange(hopper.number, 1, 2);
+		Engine.Step();
+		Assert.Equal(new Vector3(-1, 30, 0), body.velocity);
 		Engine.Run(0.3f);
 		Assert.Equal(new Vector3(-1, -30, 0), body.velocity);
-		Engine.Run(1);
+		Engine.Run(0.2f);
 		Assert.Equal(new Vector3(-1, 0, 0), body.velocity);
 		Assert.Equal(0, hopper.number);
 	}

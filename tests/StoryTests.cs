@@ -73,7 +73,12 @@ public class StoryTests
 	[Fact]
 	public void ArmedVillagersTalkAndLeavingDisarmsThem()
 	{
-		foreach (var type in new[] { typeof(intro_dialog), typeof(npc1_dialog2), typeof(npc1_dialog10), typeof(npc2_dialog10), typeof(npc3_dialog10), typeof(npc4_dialog10) })
+		var talks = new Dictionary<Type, float>
+		{
+			[typeof(intro_dialog)] = 20, [typeof(npc1_dialog2)] = 9, [typeof(npc1_dialog10)] = 11,
+			[typeof(npc2_dialog10)] = 12, [typeof(npc3_dialog10)] = 69, [typeof(npc4_dialog10)] = 7,
+		};
+		foreach (var (type, seconds) in talks)
 		{
 			Scene("level_2");
 			var villager = Thing("villager", 11.5f, collider: true);
@@ -95,7 +100,7 @@ public class StoryTests
 			Assert.True(talk.blackupper.active && talk.blacklower.active);
 			var facing = player.transform.TransformDirection(new Vector3(0, 1, 0));
 			Assert.Equal(1, facing.x, 3);
-			Engine.Run(150);
+			Engine.Run(seconds - 1);
 			Assert.Equal("", talk.targetText.text);
 			Assert.False(talk.inside);
 
