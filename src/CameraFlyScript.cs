@@ -17,7 +17,7 @@ public class CameraFlyScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Translate( Vector3.forward * Time.deltaTime * (float) Speed );
+		transform.Translate( Vector3.forward * Time.deltaTime * Speed );
 	}
 
 	public virtual void Main()

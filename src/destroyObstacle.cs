@@ -13,7 +13,7 @@ public class destroyObstacle : MonoBehaviour
 	{
 		if ( other.tag == "Obstacle" )
 		{
-			UnityEngine.Object.Destroy( (UnityEngine.Object) gameObject );
+			Destroy( gameObject );
 		}
 	}
 

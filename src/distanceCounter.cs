@@ -17,6 +17,9 @@ public class distanceCounter : MonoBehaviour
 	/// level2 (1000) arrives after about 17 seconds.
 	/// </summary>
 	public int score;
+	/// <summary>
+	/// The score gained per frame. Zero freezes the counter.
+	/// </summary>
 	public int pointToGive;
 	public bool start;
 	public bool level2;
@@ -24,9 +27,6 @@ public class distanceCounter : MonoBehaviour
 	public bool level4;
 	public bool level5;
 	public bool bossAttack;
-	/// <summary>
-	/// The score gained per frame. Zero freezes the counter.
-	/// </summary>
 	public distanceCounter()
 	{
 		pointToGive = 1;
@@ -35,7 +35,7 @@ public class distanceCounter : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		areaText.text = "The Outskirts.";
-		yield return (object) new WaitForSeconds( (float) 3 );
+		yield return new WaitForSeconds( 3 );
 		areaText.text = string.Empty;
 		// Counting starts only after the 3-second area title.
 		start = true;
@@ -43,14 +43,12 @@ public class distanceCounter : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ( start == flag )
+		if ( start )
 		{
 			score += pointToGive;
 		}
 		
-		targetText.text = RuntimeServices.op_Addition( (object) score, 
-		                                              " meters" );
+		targetText.text = RuntimeServices.op_Addition( score, " meters" );
 		// The level flags are only ever set, never cleared, so higher levels stay active together.
 		if ( score >= 1000 )
 		{
@@ -76,7 +74,7 @@ public class distanceCounter : MonoBehaviour
 	public virtual IEnumerator Boss()
 	{
 		targetText2.text = "Enemy Incoming!";
-		yield return (object) new WaitForSeconds( (float) 3 );
+		yield return new WaitForSeconds( 3 );
 		targetText2.text = string.Empty;
 	}
 

@@ -27,9 +27,9 @@ public class edgeTalk : MonoBehaviour
 		if ( other.tag == "Player" )
 		{
 			targetText.text = "The edge of our world.";
-			yield return (object) new WaitForSeconds( (float) 5 );
+			yield return new WaitForSeconds( 5 );
 			targetText.text = "No one knows what lays beneath the clouds.";
-			yield return (object) new WaitForSeconds( (float) 5 );
+			yield return new WaitForSeconds( 5 );
 			targetText.text = string.Empty;
 			cube.active = false;
 		}

@@ -26,7 +26,7 @@ public class interact_tutorial1 : MonoBehaviour
 		if ( other.tag == "Player" )
 		{
 			targetText.text = "You can interact with Villagers using the interact button.";
-			yield return (object) new WaitForSeconds( (float) 5 );
+			yield return new WaitForSeconds( 5 );
 			targetText.text = string.Empty;
 			cube.active = false;
 		}

@@ -26,7 +26,7 @@ public class jump_tutorial : MonoBehaviour
 		if ( other.tag == "Player" )
 		{
 			targetText.text = "Press the Jump Button to get over obstacles.";
-			yield return (object) new WaitForSeconds( (float) 5 );
+			yield return new WaitForSeconds( 5 );
 			targetText.text = string.Empty;
 			cube.active = false;
 		}

@@ -9,11 +9,11 @@ public class obstacleSpawn : MonoBehaviour
 	public GameObject[] objects;
 	public Transform spawn;
 	public int number;
-	public float speed;
-	public GameObject timer;
 	/// <summary>
 	/// The seconds between spawns, read again after each one.
 	/// </summary>
+	public float speed;
+	public GameObject timer;
 	public obstacleSpawn()
 	{
 		speed = 3;
@@ -22,44 +22,39 @@ public class obstacleSpawn : MonoBehaviour
 	public virtual void Start()
 	{
 		// The first spawn comes after 5 seconds; each spawn schedules the next one.
-		Invoke( "Shoot", (float) 5 );
+		Invoke( "Shoot", 5 );
 	}
 
 	public virtual void Shoot()
 	{
 		// The upper bound is exclusive. objects must be non-empty, because an empty array makes
 		// objects[0] throw.
-		int num = UnityEngine.Random.Range( 0, Extensions.get_length( objects ) );
-		UnityEngine.Object.Instantiate( (UnityEngine.Object) objects[num], spawn.transform.position, transform.rotation );
+		int index = UnityEngine.Random.Range( 0, Extensions.get_length( objects ) );
+		Instantiate( objects[index], spawn.transform.position, transform.rotation );
 		Invoke( "Shoot", speed );
 	}
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Later checks override earlier ones.
-		float num = 2.8f;
-		float num2 = 2.4f;
-		float num3 = 1.6f;
-		float num4 = 1.2f;
-		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level2 == flag )
+		if ( timer.GetComponent<distanceCounter>().level2 )
 		{
-			speed = num;
+			speed = 2.8f;
 		}
 		
-		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level3 == flag )
+		if ( timer.GetComponent<distanceCounter>().level3 )
 		{
-			speed = num2;
+			speed = 2.4f;
 		}
 		
-		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level4 == flag )
+		if ( timer.GetComponent<distanceCounter>().level4 )
 		{
-			speed = num3;
+			speed = 1.6f;
 		}
 		
-		if ( ((distanceCounter) timer.GetComponent( typeof( distanceCounter ) )).level5 == flag )
+		if ( timer.GetComponent<distanceCounter>().level5 )
 		{
-			speed = num4;
+			speed = 1.2f;
 		}
 	}
 
