@@ -28,20 +28,18 @@ public class menuSelect : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Each block below compares a cube's inside flag against this true value.
-		bool stop = true;
 		// Vertical axis input: a positive value moves up the list, a negative value moves down,
 		// and zero does nothing.
-		float off_set = Input.GetAxis ("Vertical");
-		if (cube1.GetComponent<cube1_menu>().inside1 == stop) {
-			if (off_set > 0) {
+		float up_down = Input.GetAxis ("Vertical");
+		if (cube1.GetComponent<cube1_menu>().inside1) {
+			if (up_down > 0) {
 				// Up from the first choice wraps to the fourth. Down from the fourth wraps back to
 				// the first.
 				StartCoroutine (Move4 ());
 			}
 			// The move coroutine is started again on every frame the axis is held, so several
 			// queued moves can land on the same target.
-			if (off_set < 0) {
+			if (up_down < 0) {
 				StartCoroutine (Move2 ());
 			}
 			if (Input.GetButtonDown ("Jump")) {
@@ -54,11 +52,11 @@ public class menuSelect : MonoBehaviour
 		}
 		
 		
-		if (cube2.GetComponent<cube2_menu>().inside2 == stop) {
-			if (off_set > 0) {
+		if (cube2.GetComponent<cube2_menu>().inside2) {
+			if (up_down > 0) {
 				StartCoroutine (Move1 ());
 			}
-			if (off_set < 0) {
+			if (up_down < 0) {
 				StartCoroutine (Move3 ());
 			}	
 			
@@ -72,12 +70,12 @@ public class menuSelect : MonoBehaviour
 		
 		
 		
-		if (cube3.GetComponent<cube3_menu>().inside3 == stop) {
-			if (off_set > 0) {
+		if (cube3.GetComponent<cube3_menu>().inside3) {
+			if (up_down > 0) {
 				StartCoroutine (Move2 ());
 			}
 			
-			if (off_set < 0) {
+			if (up_down < 0) {
 				StartCoroutine (Move4 ());
 			}
 			
@@ -91,12 +89,12 @@ public class menuSelect : MonoBehaviour
 		
 		
 		// The fourth choice quits the application instead of loading a scene.
-		if (cube4.GetComponent<cube4_menu>().inside4 == stop) {
-			if (off_set > 0) {
+		if (cube4.GetComponent<cube4_menu>().inside4) {
+			if (up_down > 0) {
 				StartCoroutine (Move3 ());
 			}
 			
-			if (off_set < 0) {
+			if (up_down < 0) {
 				StartCoroutine (Move1 ());
 			}
 			

@@ -51,7 +51,6 @@ public class overworldSelect : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		bool stop = true;
 		float up_down = Input.GetAxis ("Vertical");
 		// Horizontal input is only read for nodes two to six; the other nodes move vertically
 		// only.
@@ -60,7 +59,7 @@ public class overworldSelect : MonoBehaviour
 		
 		
 		/*				Level 1							*/
-		if (cube1.GetComponent<ow_cube1>().inside == stop) {
+		if (cube1.GetComponent<ow_cube1>().inside) {
 			// Node one can only move up, to node two.
 			if (up_down > 0) {
 				StartCoroutine (Move2 ());
@@ -83,7 +82,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 2								*/
 		
-		if (cube2.GetComponent<ow_cube2>().inside == stop) {
+		if (cube2.GetComponent<ow_cube2>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move1 ());
 			}
@@ -111,7 +110,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 3								*/
 		
-		if (cube3.GetComponent<ow_cube3>().inside == stop) {
+		if (cube3.GetComponent<ow_cube3>().inside) {
 			if (up_down > 0) {
 				// Node three leads up to five, and node four leads up to six. Five and six are
 				// joined side to side.
@@ -134,7 +133,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 4								*/
 		
-		if (cube4.GetComponent<ow_cube4>().inside == stop) {
+		if (cube4.GetComponent<ow_cube4>().inside) {
 			if (up_down > 0) {
 				StartCoroutine (Move6 ());
 			}
@@ -153,7 +152,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 5								*/
 		
-		if (cube5.GetComponent<ow_cube5>().inside == stop) {
+		if (cube5.GetComponent<ow_cube5>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move3 ());
 			}
@@ -179,7 +178,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 6								*/
 		
-		if (cube6.GetComponent<ow_cube6>().inside == stop) {
+		if (cube6.GetComponent<ow_cube6>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move4 ());
 			}
@@ -200,7 +199,7 @@ public class overworldSelect : MonoBehaviour
 		}
 		/*         		Level 7								*/
 		
-		if (cube7.GetComponent<ow_cube7>().inside == stop) {
+		if (cube7.GetComponent<ow_cube7>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move6 ());
 			}
@@ -220,7 +219,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 8								*/
 		
-		if (cube8.GetComponent<ow_cube8>().inside == stop) {
+		if (cube8.GetComponent<ow_cube8>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move7 ());
 			}
@@ -238,7 +237,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 9								*/
 		
-		if (cube9.GetComponent<ow_cube9>().inside == stop) {
+		if (cube9.GetComponent<ow_cube9>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move8 ());
 			}
@@ -256,7 +255,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 10								*/
 		
-		if (cube10.GetComponent<ow_cube10>().inside == stop) {
+		if (cube10.GetComponent<ow_cube10>().inside) {
 			if (up_down < 0) {
 				StartCoroutine (Move9 ());
 			}
@@ -276,7 +275,7 @@ public class overworldSelect : MonoBehaviour
 		
 		/*         		Level 11								*/
 		
-		if (cube11.GetComponent<ow_cube11>().inside == stop) {
+		if (cube11.GetComponent<ow_cube11>().inside) {
 			// Node eleven is the last one, so it can only move down.
 			if (up_down < 0) {
 				StartCoroutine (Move10 ());

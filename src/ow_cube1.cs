@@ -17,9 +17,6 @@ public class ow_cube1 : MonoBehaviour
 	
 	void OnTriggerEnter ()
 	{
-		// This value is read but never used.
-		float moveLeftRight = Input.GetAxis ("Vertical");
-		
 		inside = true;
 	}
 	

@@ -16,8 +16,6 @@ public class ow_cube4 : MonoBehaviour
 	
 	void OnTriggerEnter ()
 	{
-		float moveLeftRight = Input.GetAxis ("Vertical");
-		
 		inside = true;
 	}
 	

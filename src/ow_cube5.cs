@@ -18,8 +18,6 @@ public class ow_cube5 : MonoBehaviour
 	
 	void OnTriggerEnter ()
 	{
-		float moveLeftRight = Input.GetAxis ("Vertical");
-		
 		inside = true;
 	}
 	

@@ -17,8 +17,6 @@ public class ow_cube8 : MonoBehaviour
 	
 	void OnTriggerEnter ()
 	{
-		float moveLeftRight = Input.GetAxis ("Vertical");
-		
 		inside = true;
 	}
 	
