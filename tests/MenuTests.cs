@@ -5,7 +5,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>J1 to J3: the menu, the map and the way back, run as the example runs them.</summary>
+/// <summary>The menu, the map and the way back, run as the example runs them.</summary>
 public class MenuTests
 {
 	static StringWriter Open(string level)

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J4 to J11: the runner levels, in scenes built here as the game's scenes hold them.</summary>
+/// <summary>The runner levels, in scenes built here as the game's scenes hold them.</summary>
 public class RunnerTests
 {
 	StringWriter printed = new StringWriter();

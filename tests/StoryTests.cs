@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 using static RunnerTests;
 
-/// <summary>J12 to J16: the story's dialogs, cutscenes and hints, in scenes built here as the game's scenes hold them.</summary>
+/// <summary>The story's dialogs, cutscenes and hints, in scenes built here as the game's scenes hold them.</summary>
 public class StoryTests
 {
 	static void Scene(string level)
